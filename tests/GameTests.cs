@@ -231,7 +231,7 @@ public class GameTests
     }
 
     [Fact]
-    public void RoadPatternWritesTagsAndMaterialsAndRecycles()
+    public void RoadPatternWritesTagsAndRecycles()
     {
         var road = Scene.roads[0];
         road.RandomchangeColor = 0;
