@@ -32,7 +32,7 @@ public class AnimationMove : MonoBehaviour
 	IEnumerator MoveTargetPosition ()
 	{
 
-		yield return new WaitForSeconds (0f);
+		yield return new WaitForSeconds (wait);
 		float step = speed * Time.deltaTime;
 		transform.position = Vector3.MoveTowards (transform.position, target.position, step);
 	}

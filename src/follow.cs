@@ -36,7 +36,7 @@ public class follow : MonoBehaviour
     {
         // The integer overload of Random.Range excludes the maximum, so this gives 0 to 4.
         RandomSmallBig = Random.Range(0, 5);
-        // Gives 0 to 34 here. The trigger below draws 0 to 33.
+        // Gives 0 to 34, here and in the trigger below.
         RandomBig = Random.Range(0, 35);
     }
 
@@ -632,7 +632,7 @@ public class follow : MonoBehaviour
         {
 
             RandomSmallBig = Random.Range(0, 5);
-            RandomBig = Random.Range(0, 34);
+            RandomBig = Random.Range(0, 35);
             // Only y is replaced, so the sideways position and the depth are kept.
             player.localPosition = new Vector3(player.localPosition.x, gobackto, player.localPosition.z);
 

@@ -13,8 +13,8 @@ public class followroad : MonoBehaviour
 
 	void Start ()
 	{
-		// The integer overload excludes the upper bound, so the pattern index is 0 to 7.
-		RandomchangeColor = Random.Range (0, 8);
+		// The integer overload excludes the upper bound, so the pattern index is 0 to 8.
+		RandomchangeColor = Random.Range (0, 9);
 	}
 
 	void Update ()
@@ -103,7 +103,7 @@ public class followroad : MonoBehaviour
 			helixPieces [6].tag = "color1";
 			helixPieces [7].tag = "color1";
 		}
-		if (RandomchangeColor == 7) {
+		if (RandomchangeColor == 8) {
 			helixPieces [0].tag = "color1";
 			helixPieces [1].tag = "color2";
 			helixPieces [2].tag = "color2";
@@ -242,7 +242,7 @@ public class followroad : MonoBehaviour
 		// A new pattern is picked here and applied by the next Update, so the road changes colour
 		// once per loop.
 		if (other.tag == "goback") {
-			RandomchangeColor = Random.Range (0, 8);
+			RandomchangeColor = Random.Range (0, 9);
 			// Only the local Y is reset and X and Z are kept, so (2, 40, 5) with gobackto -10
 			// becomes (2, -10, 5).
 			player.localPosition = new Vector3 (player.localPosition.x, gobackto, player.localPosition.z);

@@ -215,6 +215,8 @@ public class GameTests
         platform.transform.position = new Vector3(2, 30, 5);
         Run("goback");
         Assert.Equal(new Vector3(2, platform.gobackto, 5), platform.transform.position);
+        var layouts = Enumerable.Range(0, 2000).Select(_ => { platform.gameObject.SendMessage("OnTriggerEnter", Other("goback")); return platform.RandomBig; });
+        Assert.Contains(34, layouts.ToList());
     }
 
     [Fact]
@@ -243,17 +245,19 @@ public class GameTests
     }
 
     [Fact]
-    public void EveryRoadPatternsMaterialsFollowItsTagsAndPatternSevensLaterBlockStays()
+    public void EveryRoadPatternsMaterialsFollowItsTagsAndPatternsSevenAndEightBothAppear()
     {
         var road = Scene.roads[0];
-        for (road.RandomchangeColor = 0; road.RandomchangeColor < 8; road.RandomchangeColor++)
+        for (road.RandomchangeColor = 0; road.RandomchangeColor < 9; road.RandomchangeColor++)
         {
             Run("frames 1");
             Assert.All(road.helixPieces, p => Assert.Same(road.Colorchange[p.tag[5] - '1'], p.material));
         }
         road.RandomchangeColor = 7;
         Run("frames 1");
-        Assert.Equal(new[] { "color1", "color2", "color2", "color1", "color1", "color4", "color3", "color1" }, road.helixPieces.Select(p => p.tag));
+        Assert.Equal(new[] { "color1", "color4", "color2", "color2", "color3", "color3", "color1", "color1" }, road.helixPieces.Select(p => p.tag));
+        var patterns = Enumerable.Range(0, 300).Select(_ => { road.gameObject.SendMessage("OnTriggerEnter", Other("goback")); return road.RandomchangeColor; });
+        Assert.Contains(8, patterns.ToList());
     }
 
     [Fact]
@@ -269,7 +273,13 @@ public class GameTests
     public void ShuttleTurnsAtItsEnds()
     {
         var shuttle = Scene.shuttle;
+        shuttle.wait = 0.1f;
         Run("play");
+        var start = shuttle.transform.position;
+        Run("frames 4");
+        Assert.Equal(start, shuttle.transform.position);
+        Run("frames 3");
+        Assert.NotEqual(start, shuttle.transform.position);
         shuttle.transform.position = shuttle.Target1.position + new Vector3(0.01f, 0, 0);
         Run("frames 3");
         Assert.Same(shuttle.TARGET2, shuttle.target);
