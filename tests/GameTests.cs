@@ -215,8 +215,9 @@ public class GameTests
         platform.transform.position = new Vector3(2, 30, 5);
         Run("goback");
         Assert.Equal(new Vector3(2, platform.gobackto, 5), platform.transform.position);
-        var layouts = Enumerable.Range(0, 2000).Select(_ => { platform.gameObject.SendMessage("OnTriggerEnter", Other("goback")); return platform.RandomBig; });
-        Assert.Contains(34, layouts.ToList());
+        var goback = Other("goback");
+        var layouts = Enumerable.Range(0, 2000).Select(_ => { platform.gameObject.SendMessage("OnTriggerEnter", goback); return platform.RandomBig; }).ToList();
+        Assert.Contains(34, layouts);
     }
 
     [Fact]
@@ -256,8 +257,9 @@ public class GameTests
         road.RandomchangeColor = 7;
         Run("frames 1");
         Assert.Equal(new[] { "color1", "color4", "color2", "color2", "color3", "color3", "color1", "color1" }, road.helixPieces.Select(p => p.tag));
-        var patterns = Enumerable.Range(0, 300).Select(_ => { road.gameObject.SendMessage("OnTriggerEnter", Other("goback")); return road.RandomchangeColor; });
-        Assert.Contains(8, patterns.ToList());
+        var goback = Other("goback");
+        var patterns = Enumerable.Range(0, 300).Select(_ => { road.gameObject.SendMessage("OnTriggerEnter", goback); return road.RandomchangeColor; }).ToList();
+        Assert.Contains(8, patterns);
     }
 
     [Fact]
