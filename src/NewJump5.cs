@@ -427,7 +427,7 @@ public class NewJump5 : MonoBehaviour
             player.velocity = new Vector3(0, Speed, 0);
             MyMaterial.material = NewMaterial;
             // Brief flash: the coroutine puts CurrentMaterial back after 0.1 s of scaled time.
-            StartCoroutine(switrchAgainS());
+            StartCoroutine(SwitchMaterialBack());
             doremi.Play();
 
         }
@@ -483,7 +483,7 @@ public class NewJump5 : MonoBehaviour
     /// <summary>
     /// Uses scaled time, so while timeScale is 0 the flash material stays on.
     /// </summary>
-    IEnumerator switrchAgainS()
+    IEnumerator SwitchMaterialBack()
     {
         yield return new WaitForSeconds(0.1f);
 
