@@ -8,6 +8,6 @@ namespace Com.Google.Android.Gms.Common.Api
         /// <summary>
         /// Will be called with the result of an asynchronous method call. Will be called only once per callback.
         /// </summary>
-        void onResult(R arg_Result_1);
+        void onResult(R result);
     }
 }

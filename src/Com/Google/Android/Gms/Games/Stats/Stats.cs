@@ -9,6 +9,6 @@ namespace Com.Google.Android.Gms.Games.Stats
         /// <summary>
         /// Fetch data for the currently signed in player.
         /// </summary>
-        PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats(GoogleApiClient arg_GoogleApiClient_1, System.Boolean arg_bool_2);
+        PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats(GoogleApiClient apiClient, bool forceReload);
     }
 }
