@@ -9,7 +9,7 @@ namespace GoogleMobileAds.Api
         // This client instance is constructed at class load time.
         private static readonly IMobileAdsClient client = GetMobileAdsClient();
 
-        // Workaround to construct clients via reflection because generics used in
+        // Workaround to construct clients via reflection because generics used
         // in the Impl components require that all class references are compilable.
         private static IMobileAdsClient GetMobileAdsClient()
         {

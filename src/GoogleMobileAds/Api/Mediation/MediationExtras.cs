@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace GoogleMobileAds.Api.Mediation
 {
     /// <summary>
-    /// Defines a classe that can be used by mediation adapters to pass extra
+    /// Defines a class that can be used by mediation adapters to pass extra
     /// parameters to ad network SDKs. This is currently used by mediation adapters
     /// for Facebook and AppLovin as both do not provide a way to set test devices
     /// via their SDKs. Both mediation adapters accept a list of test devices as 

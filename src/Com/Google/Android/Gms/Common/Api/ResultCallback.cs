@@ -1,7 +1,7 @@
 namespace Com.Google.Android.Gms.Common.Api
 {
     /// <summary>
-    /// Used for to receive asynchronous results from Google APIs.
+    /// Used to receive asynchronous results from Google APIs.
     /// </summary>
     public interface ResultCallback<R> where R : Result {
         
